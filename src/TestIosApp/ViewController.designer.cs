@@ -1,0 +1,13 @@
+using Foundation;
+using UIKit;
+
+namespace TestIosApp
+{
+    [Register ("ViewController")]
+    partial class ViewController
+    {
+        void ReleaseDesignerOutlets ()
+        {
+        }
+    }
+}
