@@ -44,12 +44,12 @@ namespace TestIosApp
             _Button.SetTitleColor(UIColor.Black, UIControlState.Normal);
             this.View.Add(_Button);
 
-            _Button.TouchDown += (s, e) => DoStuff();
+            _Button.TouchDown += (s, e) => NarrowMapAndDrawMarkers();
 
-            DoStuff();
+            NarrowMapAndDrawMarkers();
         }
 
-        private void DoStuff()
+        private void NarrowMapAndDrawMarkers()
         {
             _MapControlWidth -= 50;
             _Control.Frame = new CoreGraphics.CGRect(0, 0, _MapControlWidth, 1000);
