@@ -56,11 +56,11 @@ namespace TestIosApp
 
             _MarkersLayer.Graphics.Clear();
 
-            for (double y = -180; y < 180; y += 10)
+            for (double x = -180; x < 180; x += 10)
             {
-                for (double x = -80; x <= 80; x += 10)
+                for (double y = -80; y <= 80; y += 10)
                 {
-                    MapPoint wgs84Point = new MapPoint((double)y, (double)x, SpatialReferences.Wgs84);
+                    MapPoint wgs84Point = new MapPoint(x, y, SpatialReferences.Wgs84);
                     MapPoint webMercator = (MapPoint)GeometryEngine.Project(wgs84Point, SpatialReferences.WebMercator);
 
                     Graphic graphic = new Graphic(webMercator);
