@@ -37,14 +37,14 @@ namespace TestIosApp
             _Control.GraphicsOverlays.Add(_MarkersLayer);
 
 
-            var _Button = new UIButton();
-            _Button.Frame = new CoreGraphics.CGRect(1100, 100, 100, 30);
-            _Button.BackgroundColor = UIColor.White;
-            _Button.SetTitle("Press Me!", UIControlState.Normal);
-            _Button.SetTitleColor(UIColor.Black, UIControlState.Normal);
-            this.View.Add(_Button);
+            var button = new UIButton();
+            button.Frame = new CoreGraphics.CGRect(1100, 100, 100, 30);
+            button.BackgroundColor = UIColor.White;
+            button.SetTitle("Press Me!", UIControlState.Normal);
+            button.SetTitleColor(UIColor.Black, UIControlState.Normal);
+            this.View.Add(button);
 
-            _Button.TouchDown += (s, e) => NarrowMapAndDrawMarkers();
+            button.TouchDown += (s, e) => NarrowMapAndDrawMarkers();
 
             NarrowMapAndDrawMarkers();
         }
